@@ -32,9 +32,9 @@ namespace Client
             System.Console.WriteLine("TCP HelloMethod {0}", obj.HelloUserMethod(new User("alice",false)));
             System.Console.WriteLine("http HelloMethod {0}", objHttp.HelloUserMethod(new User("bob", true)));
             int count;
-            System.Console.WriteLine("TCP HelloMethod {0} count:{1}", obj.HellTonOrCall("carol",out count), count);
-            System.Console.WriteLine("http HelloMethod {0} count:{1}", objHttp.HellTonOrCall("carol", out count), count);
-            System.Console.WriteLine("http HelloMethod {0} count:{1}", objHttp.HellTonOrCall("carol", out count), count);
+            System.Console.WriteLine("TCP HelloMethod {0} count:{1}", obj.HelloCountMethod("carol",out count), count);
+            System.Console.WriteLine("http HelloMethod {0} count:{1}", objHttp.HelloCountMethod("carol", out count), count);
+            System.Console.WriteLine("http HelloMethod {0} count:{1}", objHttp.HelloCountMethod("carol", out count), count);
 
             System.Console.ReadLine();
         }

@@ -17,7 +17,7 @@ namespace General
             return "Hi," + user.Name + (user.Male ? "先生" : "女士");
         }
 
-        public string HellTonOrCall(string name, out int count)
+        public string HelloCountMethod(string name, out int count)
         {
             count = Interlocked.Increment(ref callCount);
             return "Hi," + name;
